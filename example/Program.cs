@@ -1,5 +1,6 @@
 using System;
 using Bots.TestBench.Device.Base;
+using Bots.TestBench.Device.Base.Properties;
 
 namespace Example
 {
@@ -10,6 +11,7 @@ namespace Example
             var dut = new DUT { DeviceName = "Calibrator", BatchCode = "B-17", DeviceRange = "0-10 bar" };
             dut.AddInfo("SerialNumber", "SN123");
             Console.WriteLine(dut.GetInfo());
+            Console.WriteLine(Resources.UpgradeComplete);
         }
     }
 }
