@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
-using Bots.TestBench.Device.Base;
 using Xunit;
 
 namespace Bots.TestBench.Device.Base.Tests
